@@ -63,9 +63,8 @@ namespace belveDor
                 // field markers.
                 string decodeStr = HttpUtility.UrlDecode(urlStr,Encoding.UTF8).Replace(" ", "");
                 // The offsets assume the decoded URL reads "videoName" then three characters
-                // before the value, and three after it before "subject". If "subject" is absent or
-                // comes earlier, tempint is negative and Substring throws.
-                int tempint = decodeStr.IndexOf("subject") - decodeStr.IndexOf("videoName") - 15;
+                // before the value, which runs to its closing quote.
+                int tempint = decodeStr.IndexOf("\"", decodeStr.IndexOf("videoName") + 12) - decodeStr.IndexOf("videoName") - 12;
                 this.videoInfo.name = decodeStr.Substring(decodeStr.IndexOf("videoName") + 12, tempint);
             }
             if (urlStr.IndexOf("m3u8") > 0)
@@ -120,9 +119,8 @@ namespace belveDor
                 fs = new FileStream(saveFilePath, FileMode.Open, FileAccess.ReadWrite);
             }
             StreamReader sr = new StreamReader(fs);
-            // Duplicates are skipped by a plain substring check over the whole file, so an entry
-            // contained inside a longer line counts as already saved.
-            if (sr.ReadToEnd().IndexOf(strData) < 0)
+            // An entry counts as saved only when a whole line of the file equals it.
+            if (Array.IndexOf(sr.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.None), strData) < 0)
             {
                 // ReadToEnd left the stream at its end, so this writer appends. Closing it also
                 // closes fs.

@@ -101,5 +101,15 @@ namespace belveDor.Tests
             Assert.Equal("检测到视频【Lesson1】", ((StatusStrip)form.Controls["statusStrip1"]).Items["stateLabelInfo"].Text);
             Assert.Equal(new[] { "[Lesson1] http://h/v/a.m3u8" }, Saved());
         }
+
+        [Fact]
+        public void EventWithoutSubjectNamesNextPlaylistAndShorterAddressIsSavedAfterLonger()
+        {
+            browser.LoadUrl(EventUrl("{\"videoName\": \"B\"}"));
+            browser.LoadUrl("http://h/a.m3u8?t=1");
+            browser.LoadUrl("http://h/a.m3u8");
+            Pump();
+            Assert.Equal(new[] { "[B] http://h/a.m3u8?t=1", "[B] http://h/a.m3u8" }, Saved());
+        }
     }
 }
