@@ -41,8 +41,7 @@ namespace belveDor.Tests
         private void Load(string url)
         {
             toolStrip.Items["toolTextBox_url"].Text = url;
-            ((ToolStripButton)toolStrip.Items["toolBtn_loadurl"]).PerformClick();
-            Pump();
+            Click("toolBtn_loadurl");
         }
 
         private void Click(string button)
