@@ -100,6 +100,8 @@ namespace belveDor
         {
             OpenFileDialog sfd = new OpenFileDialog();
             sfd.Filter = @"txt文件(*.txt) | *.txt";
+            // A new file may be named too; SaveUrl2file creates it.
+            sfd.CheckFileExists = false;
             if (DialogResult.Cancel != sfd.ShowDialog())
             {
                 saveFilePath = sfd.FileName;

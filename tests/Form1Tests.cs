@@ -110,5 +110,41 @@ namespace belveDor.Tests
             Pump();
             Assert.Equal(new[] { "[B] http://h/a.m3u8?t=1", "[B] http://h/a.m3u8" }, Saved());
         }
+
+        [Fact]
+        public void PlaylistGoesToNewFileChosenWithSaveButton()
+        {
+            string chosen = Path.Combine(Path.GetTempPath(), "belveDor-chosen.txt");
+            File.Delete(chosen);
+            bool typed = false;
+            // Types the new file's name into the dialog and accepts it; any window still open
+            // after that (a refusal, then the dialog itself) is closed, topmost first.
+            using (Timer answer = new Timer { Interval = 100 })
+            {
+                answer.Tick += (sender, e) =>
+                {
+                    Form top = Application.OpenForms[Application.OpenForms.Count - 1];
+                    if (top == form)
+                    {
+                        return;
+                    }
+                    if (typed)
+                    {
+                        top.Close();
+                        return;
+                    }
+                    typed = true;
+                    top.ActiveControl.Text = chosen;
+                    top.BeginInvoke((Action)top.AcceptButton.PerformClick);
+                };
+                answer.Start();
+                Click("toolBtn_saveFile");
+            }
+            browser.LoadUrl("http://h/c.m3u8");
+            Pump();
+            Assert.Equal(chosen, toolStrip.Items["toolTextBox_txtName"].Text);
+            Assert.Equal(new[] { "[] http://h/c.m3u8" }, File.ReadAllLines(chosen));
+            File.Delete(chosen);
+        }
     }
 }
