@@ -64,8 +64,8 @@ namespace belveDor
                 string decodeStr = HttpUtility.UrlDecode(urlStr,Encoding.UTF8).Replace(" ", "");
                 // The offsets assume the decoded URL reads "videoName" then three characters
                 // before the value, which runs to its closing quote.
-                int tempint = decodeStr.IndexOf("\"", decodeStr.IndexOf("videoName") + 12) - decodeStr.IndexOf("videoName") - 12;
-                this.videoInfo.name = decodeStr.Substring(decodeStr.IndexOf("videoName") + 12, tempint);
+                int nameLength = decodeStr.IndexOf("\"", decodeStr.IndexOf("videoName") + 12) - decodeStr.IndexOf("videoName") - 12;
+                this.videoInfo.name = decodeStr.Substring(decodeStr.IndexOf("videoName") + 12, nameLength);
             }
             if (urlStr.IndexOf("m3u8") > 0)
             {
